@@ -9,7 +9,7 @@ namespace panda_movie_player
             double dblTemp;
             // Null provider means the current culture decides separators, and NumberStyles.Any
             // also accepts currency symbols and thousands separators.
-            return double.TryParse(stTarget, System.Globalization.NumberStyles.Any, null, out dblTemp);
+            return double.TryParse(stTarget, NumberStyles.Any, null, out dblTemp);
         }
         public static bool IsNumeric(object oTarget)
         {        
