@@ -21,8 +21,7 @@ namespace panda_movie_player
             {
                 return;
             }
-            string name = e.CommandLine[1];
-            form.mplay(name);
+            form.mplay(e.CommandLine[1]);
         }
 
         protected override void OnCreateMainForm()
